@@ -271,6 +271,7 @@ namespace SplineCreator
         public void SetSize(Size sz)
         {
             Size = sz;
+            InvalidatedGutter = true;
         }
 
         public PointF PointToProfile(PointF pt)
@@ -307,9 +308,8 @@ namespace SplineCreator
             {
                 if (InvalidatedGutter)
                 {
-                    // The gutter bitmap is rebuilt only when Padding changes or on the first draw.
-                    // SetSize does not set InvalidatedGutter, so after a resize the old bitmap
-                    // keeps its size and its axis positions.
+                    // The gutter bitmap is rebuilt only when Padding or the size changes, or on the
+                    // first draw.
                     bmpGutter = new Bitmap(Size.Width, Size.Height);
                     using (var graph = Graphics.FromImage(bmpGutter))
                     {
@@ -383,7 +383,7 @@ namespace SplineCreator
                             // leftPt and rightPt are scaled by ZoomFactor.
                             g.FillRectangle(Brushes.ForestGreen, start.X - item.Width / 2, start.Y - 10, item.Width, 20);
                             g.DrawLine(new Pen(Color.DarkGreen) { Width = 1.7f }, leftPt, rightPt);
-                            if (item.Direction == SliDirection.ForwardOnly || item.Direction == SliDirection.Both)
+                            if (item.Direction == SliDirection.ForewardOnly || item.Direction == SliDirection.Both)
                             {
                                 g.DrawImage(Images.foreward, start.X - Images.foreward.Width / 2, start.Y - Images.foreward.Height);
                             }
