@@ -51,8 +51,8 @@ namespace SplineCreator
         /// </summary>
         private void CalcDx()
         {
-            // Min throws InvalidOperationException when there are no wraps, before the try block
-            // in GetRendered. When the leftmost start is positive, Math.Abs still shifts the
+            // Min throws InvalidOperationException when there are no wraps; GetRendered turns that
+            // into no preview. When the leftmost start is positive, Math.Abs still shifts the
             // preview to the right.
             var lastTxt = proj.Project.TextureWraps.Min(a => a.StartPoint);
             lastTxt = Math.Abs(lastTxt);
@@ -70,13 +70,13 @@ namespace SplineCreator
         public Bitmap GetRendered()
         {
             Shadows.Clear();
-            CalcDx();
             proj.Project.Indexifize();
             // A project that was never saved has no Directory, so relative texture paths cannot be
             // resolved and there is no preview.
             if (proj.Project.Directory == null) { return null; }
             try
             {
+                CalcDx();
                 float lastHeight = float.MinValue;
                 // The scale is fixed at 20 px per unit and ignores Factor. A profile width of 0
                 // makes the Bitmap constructor throw, and that is caught here as null.
@@ -91,6 +91,7 @@ namespace SplineCreator
                         DrawWrap(graph, item, lastHeight);
                         lastHeight = item.EndHeight;
                     }
+                    Shadows.ForEach(s => graph.DrawLine(s.Item1, s.Item2, s.Item3));
                 }
                 return bmp;
             }
@@ -134,7 +135,7 @@ namespace SplineCreator
                     var heightDif = Math.Abs(Math.Max(lastHeight, wrap.StartHeight) - Math.Min(wrap.StartHeight, lastHeight));
                     // A shadow is drawn only when the wrap steps up from its left neighbour by
                     // more than 0.001. The width is twice the step, for example a 0.5 step gives 1
-                    // px. Shadows are only collected here and are not drawn in this class.
+                    // px. Shadows are only collected here and drawn after all wraps in GetRendered.
                     if (lastHeight < wrap.StartHeight && heightDif > 0.001)
                     {
                         shadow.Width = heightDif * 2;
