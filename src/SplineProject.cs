@@ -235,14 +235,13 @@ namespace SplineCreator
             if (Math.Abs(DefaultLength - 10f) > float.Epsilon)
             {
                 sb.AppendLine("[length]");
-                // ToString() uses the current culture, so on a German system 12.5 is written as
-                // "12,5".
-                sb.AppendLine(DefaultLength.ToString());
+                // Written in Program.NumberFormat, as SliImporter reads it back.
+                sb.AppendLine(DefaultLength.ToString(Program.NumberFormat));
             }
             if (Math.Abs(HalfCantWidth) > float.Epsilon)
             {
                 sb.AppendLine("[halfcantwidth]");
-                sb.AppendLine(HalfCantWidth.ToString());
+                sb.AppendLine(HalfCantWidth.ToString(Program.NumberFormat));
             }
             sb.AppendLine();
 

@@ -38,7 +38,7 @@ namespace SplineCreator
         /// <summary>
         /// Absolute seitliche Länge
         /// </summary>
-        public float Width { get { return Math.Abs(Math.Abs(Math.Max(StartPoint, EndPoint)) - Math.Abs(Math.Min(EndPoint, StartPoint))); } }
+        public float Width { get { return Math.Abs(EndPoint - StartPoint); } }
         public TextureWrap Parent { get; set; }
         public bool HasParent { get { return Parent != null; } }
 
