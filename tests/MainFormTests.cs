@@ -123,8 +123,8 @@ namespace SplineCreator.Tests
 
             TestFiles.ClickMenu(form, "mnuTextures");
             canvas.Refresh();
-            Assert.False(form.Renderer.Objects.Any(o => o.Item2 is TextureWrap));
-            Assert.True(form.Renderer.Objects.Any(o => o.Item2 is HeightProfile));
+            Assert.DoesNotContain(form.Renderer.Objects, o => o.Item2 is TextureWrap);
+            Assert.Contains(form.Renderer.Objects, o => o.Item2 is HeightProfile);
         }
 
         [Fact]
@@ -148,7 +148,6 @@ namespace SplineCreator.Tests
             TestFiles.ClickMenu(form, "mnuUndo");
             Assert.Equal(0f, form.Project.HeightProfiles[0].EndHeight);
             Assert.Equal(12.5f, form.Project.DefaultLength);
-            form.Project.UnsavedChanges = false;
         }
 
         [Fact]

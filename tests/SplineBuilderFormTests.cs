@@ -37,7 +37,6 @@ namespace SplineCreator.Tests
                 string sli = File.ReadAllText(Path.Combine(dir, "built.sli"));
                 Assert.Equal(3, Regex.Matches(sli, @"\[heightprofile\]").Count);
                 Assert.Equal(2, Regex.Matches(sli, @"\[path\]").Count);
-                form.Project.UnsavedChanges = false;
             }
         }
     }
