@@ -22,6 +22,7 @@ namespace DevIL
             {
                 throw new System.NotSupportedException("16-bit .dds images are not supported.");
             }
+            byte[] d = image.Data;
             var bmp = new Bitmap(image.Width, image.Height);
             for (int y = 0; y < image.Height; y++)
             {
@@ -29,7 +30,6 @@ namespace DevIL
                 {
                     // Pfim stores the channels as blue, green, red (, alpha); one byte is gray.
                     int i = y * image.Stride + x * bytes;
-                    byte[] d = image.Data;
                     bmp.SetPixel(x, y, bytes == 1 ? Color.FromArgb(d[i], d[i], d[i])
                         : Color.FromArgb(bytes == 4 ? d[i + 3] : 255, d[i + 2], d[i + 1], d[i]));
                 }
