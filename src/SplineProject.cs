@@ -193,8 +193,17 @@ namespace SplineCreator
             var ser = new XmlSerializer(typeof(SplineProject));
             using (var stream = new FileStream(fileName, FileMode.Open))
             {
-                return (SplineProject)ser.Deserialize(stream);
+                var project = (SplineProject)ser.Deserialize(stream);
+                project.LinkWrapTextures();
+                return project;
             }
+        }
+        /// <summary>
+        /// Points each wrap that has a texture at the project's own texture with the same file name.
+        /// </summary>
+        private void LinkWrapTextures()
+        {
+            TextureWraps.ForEach(w => { if (w.Texture != null) { w.Texture = TextureFromName(w.Texture.Filename) ?? w.Texture; } });
         }
         /// <summary>
         /// Makes a copy of the existing value to the undo variable
@@ -210,6 +219,7 @@ namespace SplineCreator
                 TextureWraps.Clone(),
                 Pathes.Clone(),
                 History);
+            History.LinkWrapTextures();
         }
         /// <summary>
         /// Gets the Texture by name
@@ -252,8 +262,7 @@ namespace SplineCreator
             sb.AppendLine("=== Textur wrappings ===");
 
             // A wrap is exported only if its Texture is the same instance that is held in
-            // Textures. After SaveState clones the lists, or after loading from XML, a wrap can
-            // point to a copy and then be dropped silently.
+            // Textures. Load and SaveState point the wraps at the project's own textures.
             TextureWraps.ForEach(txt =>
             {
                 if (Textures.Any(a => ReferenceEquals(a, txt.Texture)))

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SplineCreator.Settings;
 using Xunit;
@@ -40,6 +41,51 @@ namespace SplineCreator.Tests
             return new Point((int)(box.X + box.Width / 2), (int)(box.Y + box.Height / 2));
         }
 
+        /// <summary>
+        /// Exports through the window into out.sli of a new folder, which is also the working
+        /// directory for config.ini, and returns the folder.
+        /// </summary>
+        private string ExportToNewDir(bool copyTextures, bool removeHeightProfs, bool asTerrainSpline)
+        {
+            string dir = TestFiles.NewDir();
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = dir;
+            try
+            {
+                File.WriteAllText("config.ini", "[main]\r\nauthor=\r\n");
+                form.Export(new SplineExporter.Settings(dir, "out.sli", copyTextures, false, removeHeightProfs, asTerrainSpline, "Tester"));
+                Assert.Equal("Tester", Ini.GetConfig("author"));
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+            return dir;
+        }
+
+        /// <summary>
+        /// Asserts that the exported .sli holds the three wraps of the test .sli with their textures' indexes.
+        /// </summary>
+        private static void AssertAllWrapsExported(string dir)
+        {
+            var wraps = Regex.Matches(File.ReadAllText(Path.Combine(dir, "out.sli")), @"\[profile\]\s+(\d+)");
+            Assert.Equal(new[] { "0", "1", "1" }, wraps.Cast<Match>().Select(m => m.Groups[1].Value));
+        }
+
+        /// <summary>
+        /// Sets a property of the object in the property grid as the grid does when the user enters a value.
+        /// </summary>
+        private void EditInGrid(string label, object value)
+        {
+            var grid = TestFiles.Find<PropertyGrid>(form, "propertyGrid");
+            var root = grid.SelectedGridItem;
+            while (root.Parent != null) { root = root.Parent; }
+            var item = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).First(g => g.Label == label);
+            var old = item.PropertyDescriptor.GetValue(grid.SelectedObject);
+            item.PropertyDescriptor.SetValue(grid.SelectedObject, value);
+            TestFiles.Raise(grid, "OnPropertyValueChanged", new PropertyValueChangedEventArgs(item, old));
+        }
+
         [Fact]
         public void StartImportsTheFileAndShowsTheLog()
         {
@@ -72,25 +118,24 @@ namespace SplineCreator.Tests
         }
 
         [Fact]
+        public void ExportAfterOpeningTheProjectFileWritesEveryWrap()
+        {
+            Start();
+            string file = Path.Combine(TestFiles.NewDir(), "project.xml");
+            form.SaveProject(file);
+            form.OpenFile(file);
+
+            AssertAllWrapsExported(ExportToNewDir(false, false, false));
+        }
+
+        [Fact]
         public void ExportWritesTheSliWithTexturesAndKeepsTheAuthor()
         {
             Start();
             var road = form.Project.Textures[0];
             road.HasDamageTexture = true;
             road.Puddles = true;
-            string dir = TestFiles.NewDir();
-            string cwd = Environment.CurrentDirectory;
-            Environment.CurrentDirectory = dir;
-            try
-            {
-                File.WriteAllText("config.ini", "[main]\r\nauthor=\r\n");
-                form.Export(new SplineExporter.Settings(dir, "out.sli", true, false, true, true, "Tester"));
-                Assert.Equal("Tester", Ini.GetConfig("author"));
-            }
-            finally
-            {
-                Environment.CurrentDirectory = cwd;
-            }
+            string dir = ExportToNewDir(true, true, true);
 
             string sli = File.ReadAllText(Path.Combine(dir, "out.sli"));
             Assert.Contains("Author: Tester", sli);
@@ -134,20 +179,25 @@ namespace SplineCreator.Tests
             var at = At<HeightProfile>();
             TestFiles.Raise(canvas, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, at.X, at.Y, 0));
             var grid = TestFiles.Find<PropertyGrid>(form, "propertyGrid");
-            var profile = (HeightProfile)grid.SelectedObject;
-            Assert.Same(form.Project.HeightProfiles[0], profile);
+            Assert.Same(form.Project.HeightProfiles[0], grid.SelectedObject);
 
-            // What the grid does when the user enters a new value.
-            var root = grid.SelectedGridItem;
-            while (root.Parent != null) { root = root.Parent; }
-            var item = root.GridItems.Cast<GridItem>().SelectMany(c => c.GridItems.Cast<GridItem>()).First(g => g.Label == "EndHeight");
-            item.PropertyDescriptor.SetValue(profile, 1.5f);
-            TestFiles.Raise(grid, "OnPropertyValueChanged", new PropertyValueChangedEventArgs(item, 0f));
+            EditInGrid("EndHeight", 1.5f);
             Assert.True(form.Project.UnsavedChanges);
 
             TestFiles.ClickMenu(form, "mnuUndo");
             Assert.Equal(0f, form.Project.HeightProfiles[0].EndHeight);
             Assert.Equal(12.5f, form.Project.DefaultLength);
+        }
+
+        [Fact]
+        public void ExportAfterUndoWritesEveryWrap()
+        {
+            Start();
+            TestFiles.Find<ListBox>(form, "lstTextures").SelectedIndex = 0;
+            EditInGrid("HasDamageTexture", true);
+            TestFiles.ClickMenu(form, "mnuUndo");
+
+            AssertAllWrapsExported(ExportToNewDir(false, false, false));
         }
 
         [Fact]
