@@ -134,9 +134,10 @@ namespace SplineCreator
                 {
                     var heightDif = Math.Abs(Math.Max(lastHeight, wrap.StartHeight) - Math.Min(wrap.StartHeight, lastHeight));
                     // A shadow is drawn only when the wrap steps up from its left neighbour by
-                    // more than 0.001. The width is twice the step, for example a 0.5 step gives 1
-                    // px. Shadows are only collected here and drawn after all wraps in GetRendered.
-                    if (lastHeight < wrap.StartHeight && heightDif > 0.001)
+                    // more than 0.001; the first wrap (lastHeight float.MinValue) has none. The
+                    // width is twice the step, for example a 0.5 step gives 1 px. Shadows are only
+                    // collected here and drawn after all wraps in GetRendered.
+                    if (lastHeight != float.MinValue && lastHeight < wrap.StartHeight && heightDif > 0.001)
                     {
                         shadow.Width = heightDif * 2;
                         Shadows.Add(new Tuple<Pen, PointF, PointF>(shadow,
