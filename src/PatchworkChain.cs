@@ -52,10 +52,11 @@ namespace SplineCreator
             sb.AppendLine("[patchwork_chain]");
             // string.Join concatenates the chars and numbers without a separator. Multi-digit
             // weights therefore merge, for example 1 and 23 give "123". LenOneSegment is not
-            // exported. Null arrays become empty lines when called through this overload.
-            sb.AppendLine(string.Join("", ChainOfTransition));
-            sb.AppendLine(string.Join("", ChainOfWeightFact));
-            sb.AppendLine(string.Join("", Invertable));
+            // exported. Null arrays, as the parameterless constructor leaves them, become empty
+            // lines.
+            sb.AppendLine(string.Join("", ChainOfTransition ?? new char[0]));
+            sb.AppendLine(string.Join("", ChainOfWeightFact ?? new int[0]));
+            sb.AppendLine(string.Join("", Invertable ?? new int[0]));
 
             return sb.ToString();
         }

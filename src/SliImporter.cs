@@ -119,16 +119,15 @@ namespace SplineCreator
                             //Last point for the previous [profile] not set.
                             //Set it to the last profilepnt
                             TextureWrap tw = project.TextureWraps.Last();
-                            // The wrap is removed and added again, because To/WithTexture may
-                            // return a new instance.
-                            project.TextureWraps.Remove(tw);
+                            // The wrap is replaced once the point has parsed, because To returns
+                            // a new instance; a bad point leaves the first point's wrap in place.
                             tw = tw.To(
                                         float.Parse(fileLines[i + 1], Program.NumberFormat),
                                         float.Parse(fileLines[i + 2], Program.NumberFormat),
                                         float.Parse(fileLines[i + 3], Program.NumberFormat)).
                                         WithTexture(project.Textures[currentProfile]);
 							Log.Add("[Line " + i.ToString() + "] Last profile point appended\n" + tw);
-                            project.TextureWraps.Add(tw);
+                            project.TextureWraps[project.TextureWraps.Count - 1] = tw;
                             stepsForLastPoint++;
                         }
                         else
@@ -149,10 +148,8 @@ namespace SplineCreator
                              *  	53
                              */
                             TextureWrap parent = project.TextureWraps.Last();
-                            // This parse does not use the en-US format, so with a ',' locale it
-                            // can throw and the whole point is lost. The value is also parsed
-                            // again below with the en-US format.
-                            float width = float.Parse(fileLines[i + 3]);
+                            // The value is also parsed again below with the en-US format.
+                            float width = float.Parse(fileLines[i + 3], Program.NumberFormat);
                             // From the third point on, each segment continues from the previous
                             // wrap's end point, end height and texture end.
                             TextureWrap temp = new TextureWrap(

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace SplineCreator
 {
@@ -34,14 +35,14 @@ namespace SplineCreator
         }
 
         /// <summary>
-        /// Swapping '.' for ',' only gives a correct result under a culture that uses a decimal
-        /// comma. Under en-US the ',' is read as a group separator, so "1.5" becomes 15.
+        /// The '.' is swapped for the current culture's decimal separator, which the constructor
+        /// parses with.
         /// </summary>
         public static explicit operator SplineFloat(string str)
         {
             if (str.Contains("."))
             {
-                str = str.Replace(".", ",");
+                str = str.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             }
             return new SplineFloat(str);
         }
@@ -52,8 +53,7 @@ namespace SplineCreator
         }
 
         /// <summary>
-        /// Both operators change and return the same instance, so every reference to it sees the
-        /// new value.
+        /// ++ changes and returns the same instance, so every reference to it sees the new value.
         /// </summary>
         public static SplineFloat operator ++(SplineFloat v)
         {
@@ -61,10 +61,12 @@ namespace SplineCreator
             return v;
         }
 
+        /// <summary>
+        /// Returns a new instance and leaves the operand as it is.
+        /// </summary>
         public static SplineFloat operator +(SplineFloat v, float f)
         {
-            v._internalFloat += f;
-            return v;
+            return new SplineFloat(v._internalFloat + f);
         }
     }
 }

@@ -38,6 +38,65 @@ namespace SplineCreator.Tests
             }
         }
 
+        private static SplineProject Import(string sli)
+        {
+            string file = Path.Combine(TestFiles.NewDir(), "points.sli");
+            File.WriteAllText(file, "[texture]\nroad.bmp\n[texture]\nwalk.bmp\n" + sli);
+            return new SliImporter(file).CreateProject();
+        }
+
+        private static string[] Wraps(SplineProject project)
+        {
+            return project.TextureWraps.Select(w => string.Format(CultureInfo.InvariantCulture, "{0} {1} {2}", w.Texture.SimpleFilename, w.StartPoint, w.EndPoint)).ToArray();
+        }
+
+        [Fact]
+        public void ThirdProfilePointIsReadWhateverTheCulture()
+        {
+            // French: ',' is the decimal separator and '.' no separator at all.
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
+            try
+            {
+                var project = Import("[profile]\n0\n[profilepnt]\n-6\n0\n0\n0.2\n[profilepnt]\n0\n0\n0.5\n0.2\n[profilepnt]\n6\n0\n1.5\n0.2\n");
+                Assert.Equal(new[] { "road.bmp -6 0", "road.bmp 0 6" }, Wraps(project));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void BadSecondProfilePointLeavesTheOtherWrapsAlone()
+        {
+            var project = Import("[profile]\n0\n[profilepnt]\n-6\n0\n0\n0.2\n[profilepnt]\n6\n0\n1\n0.2\n" +
+                "[profile]\n1\n[profilepnt]\n6\n0.2\n0\n0.2\n[profilepnt]\nx\n0.2\n1\n0.2\n[profilepnt]\n9\n0.2\n1\n0.2\n");
+            Assert.Equal(new[] { "road.bmp -6 6", "walk.bmp 6 9" }, Wraps(project));
+        }
+
+        [Fact]
+        public void PatchworkChainWithoutArraysExports()
+        {
+            var texture = new Texture("road.bmp") { PatchworkChain = new PatchworkChain() };
+            Assert.Contains("[patchwork_chain]", texture.ToSliString());
+        }
+
+        [Fact]
+        public void SplineFloatReadsADecimalPointUnderACultureWithOne()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                Assert.Equal(1.5f, (float)(SplineFloat)"1.5");
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         [Fact]
         public void DdsTextureBecomesSurfImage()
         {
