@@ -206,11 +206,18 @@ namespace SplineCreator
         /// <param name="settings">The export settings.</param>
         internal void Export(SplineExporter.Settings settings)
         {
-            // The exporter changes the project itself (author, height profiles, pathes).
+            // The exporter changes the project itself (author, height profiles, pathes), also
+            // when it fails.
             Project.SaveState();
-            new SplineExporter(Project, settings).Export();
-            Ini.SetConfig("author", settings.Author);
-            ProjectEdited();
+            try
+            {
+                new SplineExporter(Project, settings).Export();
+            }
+            finally
+            {
+                Ini.SetConfig("author", settings.Author);
+                ProjectEdited();
+            }
         }
 
         /// <summary>
@@ -290,7 +297,14 @@ namespace SplineCreator
             {
                 if (dlg.ShowDialog(this) == DialogResult.OK)
                 {
-                    Export(dlg.ExportSettings);
+                    try
+                    {
+                        Export(dlg.ExportSettings);
+                    }
+                    catch (Exception ex)
+                    {
+                        MessageBox.Show(this, "Der Export ist fehlgeschlagen: " + ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                 }
             }
         }

@@ -24,7 +24,8 @@ namespace SplineCreator
         #endregion
         /// <summary>
         /// This changes the passed project in place: author, cleared height profiles and cleared
-        /// paths all stay changed after the export.
+        /// paths all stay changed after the export. The .sli is written even when copying the
+        /// textures fails; that failure is then passed on to the caller.
         /// </summary>
         public void Export()
         {
@@ -85,8 +86,6 @@ namespace SplineCreator
                 }
                 /* << Copy textures */
             }
-            catch (Exception)
-            { }
             finally
             {
                 string contents = project.ToSliString();

@@ -149,6 +149,15 @@ namespace SplineCreator.Tests
         }
 
         [Fact]
+        public void ExportTellsOfATextureThatCouldNotBeCopied()
+        {
+            Start();
+            File.Delete(form.Project.Textures[1].Filename);
+
+            Assert.Throws<FileNotFoundException>(() => ExportToNewDir(true, false, false));
+        }
+
+        [Fact]
         public void WheelZoomsDragPansHoverShowsTooltipAndLayersSwitch()
         {
             var canvas = Start();
