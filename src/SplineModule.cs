@@ -58,7 +58,7 @@ namespace SplineCreator
         /// <returns></returns>
         public SplineModule Copy()
         {
-            return new SplineModule(Name, Height, Width);
+            return new SplineModule(Name, Height, Width) { Pathes = Pathes };
         }
 	}
 }

@@ -9,6 +9,14 @@ namespace SplineCreator.Tests
     public class SplineBuilderFormTests
     {
         [Fact]
+        public void CopiedModuleKeepsItsPathes()
+        {
+            var builder = new SplineBuilder();
+            builder.Add(new SplineModule("Straße", 0f, 7f) { Pathes = 2 }.Copy());
+            Assert.Equal(2, builder.GenerateProject().Pathes.Count);
+        }
+
+        [Fact]
         public void ModulesBuildACentredProfileThatTheMainWindowExports()
         {
             SplineProject project;
