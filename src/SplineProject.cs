@@ -281,18 +281,19 @@ namespace SplineCreator
         /// <param name="fileName">Path to the file</param>
         public void Save(string fileName)
         {
-            // The old file is deleted before the new one is written. If serialization then fails,
-            // the old file is already gone and a partial file is left behind.
+            // The project is written to a temporary file first; the old file is replaced only
+            // once that has succeeded, so a failed save leaves it as it was.
+            string temp = fileName + ".tmp";
+            var serializer = new XmlSerializer(typeof(SplineProject));
+            using (var t = new FileStream(temp, FileMode.Create))
+            {
+                serializer.Serialize(t, this);
+            }
             if (File.Exists(fileName))
             {
                 File.Delete(fileName);
             }
-            var serializer = new XmlSerializer(typeof(SplineProject));
-            var t = new FileStream(fileName, FileMode.CreateNew);
-            serializer.Serialize(t, this);
-            // The stream is disposed only on success. An exception in Serialize leaves the file
-            // handle open.
-            t.Dispose();
+            File.Move(temp, fileName);
         }
     }
 }
