@@ -64,21 +64,21 @@ namespace SplineCreator
                             }
                             else
                             {
-                                // Image.FromFile keeps the file locked until Dispose runs further
-                                // down. An exception before that point ends the whole batch and
-                                // leaves the file locked.
+                                // Image.FromFile keeps the file locked until the using below
+                                // disposes it, also when the surf or cfg can't be written.
                                 originalTexture = System.Drawing.Image.FromFile(file);    
                             }
 
-                            SurfCreator sc = new SurfCreator();
-                            sc.SetInputImage(originalTexture);
-                            // Writes "name.ext.surf" and "name.ext.cfg" next to each texture and
-                            // overwrites any existing ones.
-                            sc.GetSurfImage().Save(file + ".surf", System.Drawing.Imaging.ImageFormat.Bmp);
+                            using (originalTexture)
+                            {
+                                SurfCreator sc = new SurfCreator();
+                                sc.SetInputImage(originalTexture);
+                                // Writes "name.ext.surf" and "name.ext.cfg" next to each texture and
+                                // overwrites any existing ones.
+                                sc.GetSurfImage().Save(file + ".surf", System.Drawing.Imaging.ImageFormat.Bmp);
 
-                            File.WriteAllText(file + ".cfg", cfgContents);
-
-                            originalTexture.Dispose();
+                                File.WriteAllText(file + ".cfg", cfgContents);
+                            }
                             counter++;
                         }
                     }

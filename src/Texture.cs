@@ -33,8 +33,9 @@ namespace SplineCreator
         {
             get
             {
-                // This throws if Filename is null or invalid. The parameterless constructor leaves
-                // Filename null.
+                // This throws if Filename is invalid. The parameterless constructor leaves
+                // Filename null, which gives null here.
+                if (Filename == null) { return null; }
                 FileInfo fi = new FileInfo(Filename);
                 return fi.Name;
             }
