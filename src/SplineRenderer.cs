@@ -301,15 +301,20 @@ namespace SplineCreator
             {
                 var rect = new Rectangle(0, 0, Size.Width, Size.Height);
 
-                var format = new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center };
-                g.DrawString("Es ist kein Projekt geladen.\nErstelle oder importiere eine Spline.", new Font(new FontFamily("Segoe UI"), 24), Brushes.Black, rect, format);
+                using (var format = new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+                using (var family = new FontFamily("Segoe UI"))
+                using (var font = new Font(family, 24))
+                {
+                    g.DrawString("Es ist kein Projekt geladen.\nErstelle oder importiere eine Spline.", font, Brushes.Black, rect, format);
+                }
             }
             else
             {
                 if (InvalidatedGutter)
                 {
                     // The gutter bitmap is rebuilt only when Padding or the size changes, or on the
-                    // first draw.
+                    // first draw. The old bitmap is disposed.
+                    if (bmpGutter != null) { bmpGutter.Dispose(); }
                     bmpGutter = new Bitmap(Size.Width, Size.Height);
                     using (var graph = Graphics.FromImage(bmpGutter))
                     {
@@ -379,10 +384,12 @@ namespace SplineCreator
                             var start = ToScreenPoint(item.PointX, item.PointY);
                             var leftPt = ToScreenPoint(item.PointX - item.Width / 2, item.PointY);
                             var rightPt = ToScreenPoint(item.PointX + item.Width / 2, item.PointY);
-                            // The rectangle width is item.Width in pixels without zoom, while
-                            // leftPt and rightPt are scaled by ZoomFactor.
-                            g.FillRectangle(Brushes.ForestGreen, start.X - item.Width / 2, start.Y - 10, item.Width, 20);
-                            g.DrawLine(new Pen(Color.DarkGreen) { Width = 1.7f }, leftPt, rightPt);
+                            // The rectangle spans from leftPt to rightPt, as the line does.
+                            g.FillRectangle(Brushes.ForestGreen, leftPt.X, start.Y - 10, rightPt.X - leftPt.X, 20);
+                            using (var penPath = new Pen(Color.DarkGreen) { Width = 1.7f })
+                            {
+                                g.DrawLine(penPath, leftPt, rightPt);
+                            }
                             if (item.Direction == SliDirection.ForewardOnly || item.Direction == SliDirection.Both)
                             {
                                 g.DrawImage(Images.foreward, start.X - Images.foreward.Width / 2, start.Y - Images.foreward.Height);
@@ -412,6 +419,8 @@ namespace SplineCreator
                     g.DrawRectangle(Pens.Black, size);
                     g.DrawString(TooltipText, ftConsolas, Brushes.Black, size.X + 5, size.Y + 5);
                 }
+                penLine.Dispose();
+                penTexture.Dispose();
             }
         }
         /// <summary>
@@ -453,7 +462,7 @@ namespace SplineCreator
         /// <returns>True if object is found, false if coordinates does not refer to a object in the graphics board.</returns>
         public bool IsObjectAtPos(int x, int y)
         {
-            return Objects.Any(a => new Region(a.Item1).IsVisible((float)x, (float)y));
+            return Objects.Any(a => a.Item1.Contains((float)x, (float)y));
         }
         /// <summary>
         /// Gets the object at the specified <b>drawing space, not device space</b>.
@@ -465,7 +474,7 @@ namespace SplineCreator
         {
             // Find returns null when nothing is hit, and reading .Item2 then throws. Call
             // IsObjectAtPos first.
-            return Objects.Find(a => new Region(a.Item1).IsVisible((float)x, (float)y)).Item2;
+            return Objects.Find(a => a.Item1.Contains((float)x, (float)y)).Item2;
         }
         /// <summary>
         /// Transforms a point from profile/drawing space to device space.
