@@ -52,10 +52,9 @@ namespace SplineCreator
         private void CalcDx()
         {
             // Min throws InvalidOperationException when there are no wraps; GetRendered turns that
-            // into no preview. When the leftmost start is positive, Math.Abs still shifts the
-            // preview to the right.
+            // into no preview. When the leftmost start is positive, the preview is not shifted.
             var lastTxt = proj.Project.TextureWraps.Min(a => a.StartPoint);
-            lastTxt = Math.Abs(lastTxt);
+            lastTxt = Math.Max(0, -lastTxt);
             // The offset is in preview pixels at Factor per unit. For example, a start of -2.5
             // with Factor 20 gives DeltaX = 50.
             lastTxt *= Factor;
@@ -78,9 +77,9 @@ namespace SplineCreator
             {
                 CalcDx();
                 float lastHeight = float.MinValue;
-                // The scale is fixed at 20 px per unit and ignores Factor. A profile width of 0
-                // makes the Bitmap constructor throw, and that is caught here as null.
-                var bmp = new Bitmap((int)(proj.SplineProfileWidth * 20), 200);
+                // The scale is Factor px per unit. A profile width of 0 makes the Bitmap
+                // constructor throw, and that is caught here as null.
+                var bmp = new Bitmap((int)(proj.SplineProfileWidth * Factor), 200);
                 using (var graph = Graphics.FromImage(bmp))
                 {
                     graph.Clear(Color.LightGray);
@@ -119,17 +118,19 @@ namespace SplineCreator
                 {
                     path = Path.Combine(proj.Project.Directory, "texture", wrap.Texture.Filename);
                 }
-                // The image is never disposed and keeps the file locked until it is collected.
-                var img = Image.FromFile(path);
-                var newImg = CropImagePercentage(wrap.TextureStartPt, wrap.TextureEndPt, (Bitmap)img);
-                // If the texture start is greater than its end, the wrap is mirrored by a
-                // 180-degree rotation.
-                if (wrap.TextureStartPt > wrap.TextureEndPt)
+                // Both images are disposed after drawing, so the file isn't kept locked.
+                using (var img = Image.FromFile(path))
+                using (var newImg = CropImagePercentage(wrap.TextureStartPt, wrap.TextureEndPt, (Bitmap)img))
                 {
-                    newImg.RotateFlip(RotateFlipType.Rotate180FlipNone);
+                    // If the texture start is greater than its end, the wrap is mirrored
+                    // horizontally.
+                    if (wrap.TextureStartPt > wrap.TextureEndPt)
+                    {
+                        newImg.RotateFlip(RotateFlipType.RotateNoneFlipX);
+                    }
+
+                    g.DrawImage(newImg, wrap.StartPoint * Factor + DeltaX, 0, Math.Max(wrap.EndPoint, wrap.StartPoint) * Factor - Math.Min(wrap.StartPoint, wrap.EndPoint) * Factor, 200);
                 }
-                
-                g.DrawImage(newImg, wrap.StartPoint * 20 + DeltaX, 0, Math.Max(wrap.EndPoint, wrap.StartPoint) * 20 - Math.Min(wrap.StartPoint, wrap.EndPoint) * 20, 200);
                 if (DrawShadow)
                 {
                     var heightDif = Math.Abs(Math.Max(lastHeight, wrap.StartHeight) - Math.Min(wrap.StartHeight, lastHeight));
@@ -141,8 +142,8 @@ namespace SplineCreator
                     {
                         shadow.Width = heightDif * 2;
                         Shadows.Add(new Tuple<Pen, PointF, PointF>(shadow,
-                            new PointF(wrap.StartPoint * 20 + DeltaX - shadow.Width, 0),
-                            new PointF(wrap.StartPoint * 20 + DeltaX - shadow.Width, 200)));
+                            new PointF(wrap.StartPoint * Factor + DeltaX - shadow.Width, 0),
+                            new PointF(wrap.StartPoint * Factor + DeltaX - shadow.Width, 200)));
                     }
                 }
             }
