@@ -85,10 +85,10 @@ namespace SplineCreator
         /// <returns>The corresponding value</returns>
         private OverlayPointInfo AtPoint(Point pt)
         {
-            // FirstOrDefault returns null for an unknown point, and the next line then throws.
-            // Only points that were added before through SetAt can be looked up.
+            // Only points that were added before through SetAt can be looked up; an unknown
+            // point gives null.
             var toReturn = PointInfos.FindAll(a => a.Location == pt).FirstOrDefault();
-            toReturn.Location = pt;
+            if (toReturn != null) { toReturn.Location = pt; }
             return toReturn;
         }
         /// <summary>
@@ -126,7 +126,7 @@ namespace SplineCreator
         /// <param name="direction">The direction.</param>
         public void Action(Point pt, OverlayDirection direction)
         {
-            // The direction is not used, and an unknown point throws.
+            // The direction is not used, and an unknown point is left alone.
             AtPoint(pt);
         }
 
