@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -9,13 +10,28 @@ namespace SplineCreator.Tests
 {
     public class SliFileTests
     {
+        /// <summary>
+        /// Runs the test body under the given culture and puts the former one back.
+        /// </summary>
+        private static void InCulture(string name, Action body)
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                body();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
         [Fact]
         public void SliGoesThroughImporterAndBackOutUnchanged()
         {
             // The export must not follow the user's culture: a German one writes 12.5 as "12,5".
-            var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            try
+            InCulture("de-DE", () =>
             {
                 var first = new SliImporter(TestFiles.WriteSli()).CreateProject();
                 string again = Path.Combine(first.Directory, "again.sli");
@@ -31,11 +47,7 @@ namespace SplineCreator.Tests
                 Assert.Equal(new[] { "Cars -3 0 3.5 ForewardOnly", "Cars 3 0 3.5 BackwardOnly", "People 7.5 0.2 2 Both" },
                     second.Pathes.Select(p => string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3} {4}", p.PathType, p.PointX, p.PointY, p.Width, p.Direction)));
                 Assert.Equal(new[] { "[mystery]" }, first.UnknownLines);
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            });
         }
 
         private static SplineProject Import(string sli)
@@ -54,17 +66,11 @@ namespace SplineCreator.Tests
         public void ThirdProfilePointIsReadWhateverTheCulture()
         {
             // French: ',' is the decimal separator and '.' no separator at all.
-            var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("fr-FR");
-            try
+            InCulture("fr-FR", () =>
             {
                 var project = Import("[profile]\n0\n[profilepnt]\n-6\n0\n0\n0.2\n[profilepnt]\n0\n0\n0.5\n0.2\n[profilepnt]\n6\n0\n1.5\n0.2\n");
                 Assert.Equal(new[] { "road.bmp -6 0", "road.bmp 0 6" }, Wraps(project));
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            });
         }
 
         [Fact]
@@ -85,16 +91,7 @@ namespace SplineCreator.Tests
         [Fact]
         public void SplineFloatReadsADecimalPointUnderACultureWithOne()
         {
-            var culture = Thread.CurrentThread.CurrentCulture;
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            try
-            {
-                Assert.Equal(1.5f, (float)(SplineFloat)"1.5");
-            }
-            finally
-            {
-                Thread.CurrentThread.CurrentCulture = culture;
-            }
+            InCulture("en-US", () => Assert.Equal(1.5f, (float)(SplineFloat)"1.5"));
         }
 
         [Fact]
