@@ -174,10 +174,9 @@ namespace SplineCreator
         {
             get
             {
-                var i = Size;
                 // The origin sits at the horizontal centre shifted by Padding, and three quarters
                 // of the way down. For example, a size of 800x400 with Padding 0 gives (400, 300).
-                return new Point(i.Width / 2 + Padding, Size.Height - Size.Height / 4);
+                return new Point(Size.Width / 2 + Padding, Size.Height - Size.Height / 4);
             }
         }
         /// <summary>
@@ -244,7 +243,6 @@ namespace SplineCreator
             // DeviceWidth and DeviceHeight are used only by PointToProfile. Drawing itself goes by
             // Size.
             DeviceWidth = DeviceHeight = 50;
-            DeviceHeight = 50;
             InvalidatedGutter = true;
             SplineGutterSize = 25 / 100f;
             Objects = new List<Tuple<RectangleF, SliStringable>>();
@@ -285,8 +283,7 @@ namespace SplineCreator
             var greatestLen = DeviceWidth * SplineGutterSize;
             float x = pt.X / 100f * greatestLen;
             float y = (pt.Y / DeviceHeight) * SplineGutterSize;
-            var toReturn = new PointF(x, y);
-            return toReturn;
+            return new PointF(x, y);
         }
 
         private Font ftConsolas;
@@ -326,14 +323,12 @@ namespace SplineCreator
                 g.Clear(Color.White);
                 g.DrawImage(bmpGutter, 0, 0);
 
-                if (Project == null) { return; }
                 // This uses integer division, so a ZoomFactor below 25 gives a marker size of 0.
                 // For example, ZoomFactor 100 gives a 4-pixel square.
-                var diasen = ZoomFactor * 2 / 50;
+                var markerSize = ZoomFactor * 2 / 50;
                 var middPt = MiddlePoint;
-                middPt.Offset(-diasen / 2, -diasen / 2);
-                g.DrawRectangle(Pens.Blue, new Rectangle(middPt, new Size(diasen, diasen)));
-                if (Project == null) { return; }
+                middPt.Offset(-markerSize / 2, -markerSize / 2);
+                g.DrawRectangle(Pens.Blue, new Rectangle(middPt, new Size(markerSize, markerSize)));
 
                 // The integer division yields 0 below zoom 50. The next line raises the pen width
                 // to at least 1.
@@ -401,7 +396,7 @@ namespace SplineCreator
 
                             // This is a fixed 40x50 box around the path point, moved by -23 on
                             // both axes, whatever the zoom.
-                            RectangleF rect = new RectangleF(Math.Min(start.X, start.X) - 20, Math.Min(start.Y, start.Y) - 20,
+                            RectangleF rect = new RectangleF(start.X - 20, start.Y - 20,
                                 40, 50);
                             rect.Offset(new PointF(-3, -3));
                             Objects.Add(new Tuple<RectangleF, SliStringable>(rect, item));
@@ -426,31 +421,31 @@ namespace SplineCreator
         /// <summary>
         /// Draws the texture profile.
         /// </summary>
-        /// <param name="texture">The textures</param>
+        /// <param name="wrap">The texture wrap.</param>
         /// <param name="g">The graphics.</param>
         /// <param name="penTexture">The pen texture.</param>
-        private void DrawTextureProfile(TextureWrap texture, Graphics g, Pen penTexture)
+        private void DrawTextureProfile(TextureWrap wrap, Graphics g, Pen penTexture)
         {
 
             // The 0.01 lift draws the texture line just above a height profile that has the same
             // coordinates.
-            var startPoint = ToScreenPoint(texture.StartPoint, texture.StartHeight + 0.01f);
-            var endPoint = ToScreenPoint(texture.EndPoint, texture.EndHeight + 0.01f);
+            var startPoint = ToScreenPoint(wrap.StartPoint, wrap.StartHeight + 0.01f);
+            var endPoint = ToScreenPoint(wrap.EndPoint, wrap.EndHeight + 0.01f);
             g.DrawLine(penTexture, startPoint, endPoint);
             var rect = new RectangleF(Math.Min(startPoint.X, endPoint.X) - 4, Math.Min(startPoint.Y, endPoint.Y) - 4,
                            Math.Abs(startPoint.X - endPoint.X) + 8, Math.Abs(startPoint.Y - endPoint.Y) + 8);
             rect.Offset(new PointF(-3, -3));
-            Objects.Add(new Tuple<RectangleF, SliStringable>(rect, texture));
+            Objects.Add(new Tuple<RectangleF, SliStringable>(rect, wrap));
 
 
             g.DrawLine(Pens.SteelBlue, startPoint.X, startPoint.Y - 3, startPoint.X, startPoint.Y + 3);
 
             g.DrawLine(Pens.SteelBlue, endPoint.X, endPoint.Y - 3, endPoint.X, endPoint.Y + 3);
-            if (texture.HasParent)
+            if (wrap.HasParent)
             {
                 // The recursion follows Parent links with no depth guard. A cycle in the parents
                 // would overflow the stack.
-                DrawTextureProfile(texture.Parent, g, penTexture);
+                DrawTextureProfile(wrap.Parent, g, penTexture);
             }
 
         }
@@ -462,7 +457,7 @@ namespace SplineCreator
         /// <returns>True if object is found, false if coordinates does not refer to a object in the graphics board.</returns>
         public bool IsObjectAtPos(int x, int y)
         {
-            return Objects.Any(a => a.Item1.Contains((float)x, (float)y));
+            return Objects.Any(a => a.Item1.Contains(x, y));
         }
         /// <summary>
         /// Gets the object at the specified <b>drawing space, not device space</b>.
@@ -474,7 +469,7 @@ namespace SplineCreator
         {
             // Find returns null when nothing is hit, and reading .Item2 then throws. Call
             // IsObjectAtPos first.
-            return Objects.Find(a => a.Item1.Contains((float)x, (float)y)).Item2;
+            return Objects.Find(a => a.Item1.Contains(x, y)).Item2;
         }
         /// <summary>
         /// Transforms a point from profile/drawing space to device space.
@@ -484,20 +479,11 @@ namespace SplineCreator
         /// <returns>TranslatedPoint</returns>
         private PointF ToScreenPoint(float x, float y)
         {
-            var toReturn = new PointF(x, y);
-            // This writes ZoomFactor back into its own backing field, so it has no effect on the
-            // value.
-            factor = ZoomFactor;
-            int midx, midy;
             var pt = MiddlePoint;
-            midx = pt.X;
-            midy = pt.Y;
             // The Y axis is flipped, so greater heights appear higher on screen. For example, with
             // zoom 100 and the middle at (400,300), the point (1, 0.5) maps to (500, 250).
-            PointF point = new PointF(toReturn.X * factor + midx,
-                midy - toReturn.Y * factor);
-            return point;
-
+            return new PointF(x * ZoomFactor + pt.X,
+                pt.Y - y * ZoomFactor);
         }
     }
 }
