@@ -19,7 +19,7 @@ namespace SplineCreator
         /// <summary>
         /// The renderer holding the project
         /// </summary>
-        SplineRenderer proj;
+        SplineRenderer renderer;
         /// <summary>
         /// Gets or sets a value indicating whether [draw shadow].
         /// </summary>
@@ -39,10 +39,10 @@ namespace SplineCreator
         /// <summary>
         /// Initializes a new instance of the <see cref="TexturePreviewRender"/> class.
         /// </summary>
-        /// <param name="proj">The proj.</param>
-        public TexturePreviewRender(SplineRenderer proj)
+        /// <param name="renderer">The renderer holding the project.</param>
+        public TexturePreviewRender(SplineRenderer renderer)
         {
-            this.proj = proj;
+            this.renderer = renderer;
             Factor = 20;
         }
 
@@ -53,12 +53,12 @@ namespace SplineCreator
         {
             // Min throws InvalidOperationException when there are no wraps; GetRendered turns that
             // into no preview. When the leftmost start is positive, the preview is not shifted.
-            var lastTxt = proj.Project.TextureWraps.Min(a => a.StartPoint);
-            lastTxt = Math.Max(0, -lastTxt);
+            var leftmost = renderer.Project.TextureWraps.Min(a => a.StartPoint);
+            leftmost = Math.Max(0, -leftmost);
             // The offset is in preview pixels at Factor per unit. For example, a start of -2.5
             // with Factor 20 gives DeltaX = 50.
-            lastTxt *= Factor;
-            DeltaX = (int)lastTxt;
+            leftmost *= Factor;
+            DeltaX = (int)leftmost;
         }
 
         /// <summary>
@@ -69,23 +69,23 @@ namespace SplineCreator
         public Bitmap GetRendered()
         {
             Shadows.Clear();
-            proj.Project.Indexifize();
+            renderer.Project.Indexifize();
             // A project that was never saved has no Directory, so relative texture paths cannot be
             // resolved and there is no preview.
-            if (proj.Project.Directory == null) { return null; }
+            if (renderer.Project.Directory == null) { return null; }
             try
             {
                 CalcDx();
                 float lastHeight = float.MinValue;
                 // The scale is Factor px per unit. A profile width of 0 makes the Bitmap
                 // constructor throw, and that is caught here as null.
-                var bmp = new Bitmap((int)(proj.SplineProfileWidth * Factor), 200);
+                var bmp = new Bitmap((int)(renderer.SplineProfileWidth * Factor), 200);
                 using (var graph = Graphics.FromImage(bmp))
                 {
                     graph.Clear(Color.LightGray);
                     // Wraps are drawn sorted by start, so lastHeight is the end height of the wrap
                     // to the left.
-                    foreach (var item in proj.Project.TextureWraps.OrderBy(a => a.StartPoint))
+                    foreach (var item in renderer.Project.TextureWraps.OrderBy(a => a.StartPoint))
                     {
                         DrawWrap(graph, item, lastHeight);
                         lastHeight = item.EndHeight;
@@ -116,7 +116,7 @@ namespace SplineCreator
                 // folder.
                 if (!path.Contains(":"))
                 {
-                    path = Path.Combine(proj.Project.Directory, "texture", wrap.Texture.Filename);
+                    path = Path.Combine(renderer.Project.Directory, "texture", wrap.Texture.Filename);
                 }
                 // Both images are disposed after drawing, so the file isn't kept locked.
                 using (var img = Image.FromFile(path))

@@ -11,9 +11,9 @@ namespace SplineCreator
     /// </summary>
     public class TextureRenderImage : PictureBox
     {
-        private SplineRenderer Project { get; set; }
+        private SplineRenderer Renderer { get; set; }
 
-        private TexturePreviewRender TextRenderer;
+        private TexturePreviewRender previewRender;
         private IContainer components;
         public CheckBox DrawShadow { get; set; }
         public TextureRenderImage()
@@ -31,18 +31,18 @@ namespace SplineCreator
         /// shadow setting until a project is assigned.
         /// </summary>
         private void HandleCheckedChanged(object sender, EventArgs e) {
-            if (TextRenderer == null) return;
-            TextRenderer.DrawShadow = (sender as CheckBox).Checked;
+            if (previewRender == null) return;
+            previewRender.DrawShadow = (sender as CheckBox).Checked;
             this.InvalidateImage();
         }
         /// <summary>
         /// Replaces the renderer on every call, so a shadow setting made earlier is not carried
         /// over to the new renderer.
         /// </summary>
-        public void SetProject(SplineRenderer proj)
+        public void SetProject(SplineRenderer renderer)
         {
-            Project = proj;
-            TextRenderer = new TexturePreviewRender(Project);
+            Renderer = renderer;
+            previewRender = new TexturePreviewRender(Renderer);
         }
         /// <summary>
         /// Does nothing until a project is set; otherwise the image is replaced by a fresh render
@@ -50,9 +50,9 @@ namespace SplineCreator
         /// </summary>
         public void InvalidateImage()
         {
-            if (Project != null)
+            if (Renderer != null)
             {
-                Image = TextRenderer.GetRendered();
+                Image = previewRender.GetRendered();
             }
         }
         protected override void Dispose(bool disposing)
