@@ -171,14 +171,8 @@ namespace SplineCreator
         /// <returns>The previous project state</returns>
         public static SplineProject ApplyUndo(SplineProject proj)
         {
-            // The assignment to proj only changes the local parameter. The caller must use the
-            // returned value, which is null when there is no history.
-            SplineProject old = proj.History;
-            if (old != null)
-            {
-                proj = old;
-            }
-            return old;
+            // The caller must use the returned value, which is null when there is no history.
+            return proj.History;
         }
         /// <summary>
         /// Loads the specified file path.
@@ -231,8 +225,7 @@ namespace SplineCreator
             // An exact match is tried as well as a suffix match, so "grass.dds" finds
             // "C:\tex\grass.dds". The first texture in list order wins, and the result is null
             // when nothing matches.
-            var t = Textures.Find(a => a.Filename == name || a.Filename.EndsWith(name, StringComparison.Ordinal));
-            return t;
+            return Textures.Find(a => a.Filename == name || a.Filename.EndsWith(name, StringComparison.Ordinal));
         }
 
         public override string ToSliString()
