@@ -148,8 +148,6 @@ namespace SplineCreator
                              *  	53
                              */
                             TextureWrap parent = project.TextureWraps.Last();
-                            // The value is also parsed again below with the en-US format.
-                            float width = float.Parse(fileLines[i + 3], Program.NumberFormat);
                             // From the third point on, each segment continues from the previous
                             // wrap's end point, end height and texture end.
                             TextureWrap temp = new TextureWrap(
