@@ -87,9 +87,7 @@ namespace SplineCreator
         {
             // Only points that were added before through SetAt can be looked up; an unknown
             // point gives null.
-            var toReturn = PointInfos.FindAll(a => a.Location == pt).FirstOrDefault();
-            if (toReturn != null) { toReturn.Location = pt; }
-            return toReturn;
+            return PointInfos.Find(a => a.Location == pt);
         }
         /// <summary>
         /// Adds/sets the specified point to the PointInfos list.
