@@ -102,9 +102,7 @@ namespace SplineCreator
 
         public override string ToString()
         {
-            // The block text is used as a format string, so a literal brace in it would make
-            // Format throw; numbers and the "[path]" header contain none.
-            return string.Format(ToSliString());
+            return ToSliString();
         }
     }
 }
